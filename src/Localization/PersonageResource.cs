@@ -6,7 +6,7 @@ namespace QuaviNia.XTime.Personage.Localization;
 /// <summary>
 /// The resource name is the error module name, so both must stay the same string.
 /// </summary>
-[LocalizationResourceNameAttribute(PersonageErrorCodes.ModuleName)]
+[LocalizationResourceName(PersonageErrorCodes.ModuleName)]
 public class PersonageResource
 {
 }
