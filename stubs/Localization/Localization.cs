@@ -1,4 +1,5 @@
 // Stand-in for ABP's Volo.Abp.Localization package, which NuGet does not serve here.
+using System.Collections.Concurrent;
 using System.Reflection;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
@@ -64,7 +65,9 @@ public class JsonStringLocalizerFactory(
     IOptions<AbpLocalizationOptions> localization,
     IOptions<AbpVirtualFileSystemOptions> files) : IStringLocalizerFactory
 {
-    public IStringLocalizer Create(Type resourceSource) => new JsonStringLocalizer(Texts(resourceSource));
+    private readonly ConcurrentDictionary<Type, Dictionary<string, string>> loaded = new();
+
+    public IStringLocalizer Create(Type resourceSource) => new JsonStringLocalizer(loaded.GetOrAdd(resourceSource, Texts));
 
     public IStringLocalizer Create(string baseName, string location) => Create(localization.Value.Resources
         .Find(r => r.Type.GetCustomAttribute<LocalizationResourceNameAttribute>().Name == baseName).Type);
